@@ -9,9 +9,9 @@ namespace SFAStreamCommon.Example
     public static class Program
     {
         //---------------------------------------------------
-        static void Print(string label, ISFAStreamTDependentProperty aProp)
+        static void Print(string aLabel, ISFAStreamTDependentProperty aProp)
         {
-            Console.WriteLine(label + ": id " + aProp.CorrelationID + ", " + aProp.MinimumTemperature + " K to " + aProp.MaximumTemperature + " K, coefficients [" + String.Join(", ", aProp.CorrelationCoefficients) + "]");
+            Console.WriteLine(aLabel + ": id " + aProp.CorrelationID + ", " + aProp.MinimumTemperature + " K to " + aProp.MaximumTemperature + " K, coefficients [" + String.Join(", ", aProp.CorrelationCoefficients) + "]");
         }
 
         //---------------------------------------------------

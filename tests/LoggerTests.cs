@@ -12,14 +12,14 @@ namespace SFAStreamCommon.Tests
             return System.Diagnostics.Process.GetCurrentProcess().Id.ToString() + "-" + Thread.CurrentThread.ManagedThreadId.ToString() + " ";
         }
 
-        static string[] Capture(Action action)
+        static string[] Capture(Action aAction)
         {
             TextWriter lOut = Console.Out;
             StringWriter lWriter = new StringWriter();
             Console.SetOut(lWriter);
             try
             {
-                action();
+                aAction();
             }
             finally
             {
